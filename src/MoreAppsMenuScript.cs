@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class MoreAppsMenuScript : UIElement {
+	/// <summary>
+	/// Button names must match exactly; any other name does nothing. Each case hands off to a
+	/// native call that opens another app.
+	/// </summary>
+	public override void notifyClickOnButton (string buttonName) {
+		switch(buttonName) {		//call own app
+		case "MoreAppsMenu_MissionSniper" :
+			NativeFunctions.openMissionSniperApp();
+			break;
+		case "MoreAppsMenu_GunCamera3D" :
+			NativeFunctions.openGunCamera3DApp();
+			break;
+		case "MoreAppsMenu_Offroad" :
+			NativeFunctions.openOffroadApp();
+			break;
+		case "MoreAppsMenu_SniperCamera3D" :
+			NativeFunctions.openSniperCamera3DApp();
+			break;
+		case "MoreAppsMenu_Moto" :
+			NativeFunctions.openMotoApp();
+			break;
+		case "MoreAppsMenu_Flight" :
+			NativeFunctions.openPlanePilotApp();
+			break;
+		case "MoreAppsMenu_CitySniper" :
+			NativeFunctions.openCitySniperApp();
+			break;
+		case "MoreAppsMenu_Hunt" :
+			NativeFunctions.openHuntApp();
+			break;
+		case "MoreAppsMenu_Tank" :
+			NativeFunctions.openTankApp();
+			break;
+		case "MoreAppsMenu_Truck" :
+			NativeFunctions.openTruckApp();
+			break;
+		}
+	}
+}
