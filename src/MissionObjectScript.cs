@@ -13,6 +13,10 @@ public class MissionObjectScript : UIElement {					//Дополнительна�
 	
 	private bool alwaysOpen = true;
 	
+	void Start () {
+		setupForMenu();
+	}
+	
 	public void startMission() {
 		
 		

@@ -105,25 +105,26 @@ public class PopupMenuScript : MonoBehaviour {
 			NativeController.trackEvent("Button Next Level");
 			
             break;
-            // This case and those below leave clickedButton set, so they run again on each frame
-            // until it changes.
             case "ContinueButton":
                 InputManager.pause = false;
                 break;
             case "LeftRightMode":
                 GameSettings.setControlType(GameSettings.controlType.LRButtons);
+                InputManager.clickedButton = null;
 
 			NativeController.trackEvent("Set LRButtons");
 			
             break;
             case "WheelMode":
                 GameSettings.setControlType(GameSettings.controlType.SWheel);
+                InputManager.clickedButton = null;
 
 			NativeController.trackEvent("Set SWheel");
 			
             break;
             case "GyroMode":
                 GameSettings.setControlType(GameSettings.controlType.Gyro);
+                InputManager.clickedButton = null;
 
 			NativeController.trackEvent("Set Gyro");
 			
