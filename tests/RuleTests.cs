@@ -1,0 +1,71 @@
+using UnityEngine;
+using Xunit;
+
+/// <summary>The rules that the jobs rest on: locks, names, the last level, vehicles and layers.</summary>
+public class RuleTests : TestBase {
+	[Fact]
+	public void lockUsesTheSelectedVehicleWhileStarsFallBackToTheSavedOne () {
+		PlayerPrefs.SetString("lastPlayedVehicle", "Dodge");
+		PlayerPrefs.SetInt("stars Dodge 1", 1);
+		PlayerPrefs.SetInt("stars Dodge 2", 3);
+		MenuScene menu = new MenuScene();
+		Scenes.run(1);
+		MissionObjectScript icon = menu.icons[2];
+		Assert.Equal("Locked", icon.iconTitle.text);
+		Assert.True(icon.lockIcon.activeSelf);
+		Assert.False(icon.checkpointsIcon.activeSelf);
+		Assert.True(icon.stars[2].activeSelf);
+		Scenes.tap(menu.backgrounds[2].gameObject);
+		Assert.Equal("Sound buttonClickFail" + System.Environment.NewLine, log);
+		Assert.Equal(0, GameManager.currentLevelId);
+	}
+
+	[Fact]
+	public void anIconNameThatIsNoLevelIdShowsLevel0 () {
+		MenuScene menu = new MenuScene();
+		menu.icons[2].gameObject.name = "Play";
+		Scenes.run(1);
+		Assert.Equal("City Race", menu.icons[2].iconTitle.text);
+		Assert.False(menu.icons[2].lockIcon.activeSelf);
+	}
+
+	[Fact]
+	public void afterTheLastLevelTheNextButtonIsHiddenWithAHint () {
+		GameManager.currentLevelId = 6;
+		GameScene game = new GameScene();
+		Scenes.run(1);
+		game.gameManager.isWin = true;
+		game.gameManager.isGameFinished = true;
+		Scenes.run(100);
+		Assert.True(game.popups.winMenu.activeSelf);
+		Assert.False(game.popups.nextLevelButton.activeSelf);
+		Assert.Equal("To unlock next car collect more stars...", game.infoText.text);
+	}
+
+	[Fact]
+	public void retryOnTheTrainingLevelIsTrackedByItsScene () {
+		PlayerPrefs.SetString("selectedVehicle", "BMW X5");
+		GameManager.currentLevelId = 6;
+		GameScene game = new GameScene();
+		game.tap("RetryButton");
+		Scenes.run(1);
+		Assert.Equal(1, count("Event: Retry Training BMW X5 training"));
+	}
+
+	[Fact]
+	public void anUnlistedVehicleGetsTheFourthSpeedometer () {
+		PlayerPrefs.SetString("selectedVehicle", "Tractor");
+		GameScene game = new GameScene();
+		Scenes.run(1);
+		Assert.True(game.speedometer.speedometer4.activeSelf);
+		Assert.False(game.speedometer.speedometer1.activeSelf);
+	}
+
+	[Fact]
+	public void waterIgnoresCollidersOnOtherLayers () {
+		GameScene game = new GameScene();
+		game.car.gameObject.layer = LayerMask.NameToLayer("Default");
+		game.water.gameObject.SendMessage("OnTriggerEnter", game.car);
+		Assert.False(game.gameManager.isGameFinished);
+	}
+}
