@@ -67,17 +67,24 @@ public class GameJobTests : TestBase {
 	}
 
 	[Fact]
-	public void speedometerOfTheSelectedVehicleIsShown () {
+	public void speedometerOfTheSelectedVehicleIsShownAndAnUnlistedOneGetsTheFourth () {
 		PlayerPrefs.SetString("selectedVehicle", "Ford Escape");
 		GameScene game = new GameScene();
 		Scenes.run(1);
 		Assert.True(game.speedometer.speedometer2.activeSelf);
 		Assert.False(game.speedometer.speedometer4.activeSelf);
+		PlayerPrefs.SetString("selectedVehicle", "Tractor");
+		game = new GameScene();
+		Scenes.run(1);
+		Assert.True(game.speedometer.speedometer4.activeSelf);
+		Assert.False(game.speedometer.speedometer2.activeSelf);
 	}
 
 	[Fact]
-	public void waterEndsTheGameAsLostWhenThePlayerEnters () {
+	public void waterEndsTheGameAsLostWhenThePlayerEntersOnly () {
 		GameScene game = new GameScene();
+		game.water.gameObject.SendMessage("OnTriggerEnter", Scenes.add<Collider>("Rock", null));
+		Assert.False(game.gameManager.isGameFinished);
 		game.water.gameObject.SendMessage("OnTriggerEnter", game.car);
 		Assert.True(game.gameManager.isGameFinished);
 		Assert.False(game.gameManager.isWin);

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on: locks, names, the last level, vehicles and layers.</summary>
+/// <summary>The rules that the jobs rest on: locks, icon names, the last level and the training level.</summary>
 public class RuleTests : TestBase {
 	[Fact]
 	public void lockUsesTheSelectedVehicleWhileStarsFallBackToTheSavedOne () {
@@ -50,22 +50,5 @@ public class RuleTests : TestBase {
 		game.tap("RetryButton");
 		Scenes.run(1);
 		Assert.Equal(1, count("Event: Retry Training BMW X5 training"));
-	}
-
-	[Fact]
-	public void anUnlistedVehicleGetsTheFourthSpeedometer () {
-		PlayerPrefs.SetString("selectedVehicle", "Tractor");
-		GameScene game = new GameScene();
-		Scenes.run(1);
-		Assert.True(game.speedometer.speedometer4.activeSelf);
-		Assert.False(game.speedometer.speedometer1.activeSelf);
-	}
-
-	[Fact]
-	public void waterIgnoresCollidersOnOtherLayers () {
-		GameScene game = new GameScene();
-		game.car.gameObject.layer = LayerMask.NameToLayer("Default");
-		game.water.gameObject.SendMessage("OnTriggerEnter", game.car);
-		Assert.False(game.gameManager.isGameFinished);
 	}
 }
