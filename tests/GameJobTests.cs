@@ -112,17 +112,27 @@ public class GameJobTests : TestBase {
 	}
 
 	[Fact]
-	public void winShowsThePopupWithTheNextLevelsName () {
-		GameScene game = new GameScene();
-		Scenes.run(1);
-		game.gameManager.isWin = true;
-		game.gameManager.isGameFinished = true;
-		Scenes.run(100);
+	public void winShowsThePopupWithTheNextLevelsNameOrAHintAfterTheLast () {
+		GameScene game = win(0);
 		Assert.True(game.popups.winMenu.activeSelf);
 		Assert.True(game.popups.nextLevelButton.activeSelf);
 		Assert.Equal("Mud Trail", game.popups.nextLevelButtonText.text);
 		Assert.False(game.popups.inputUI.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
+		game = win(6);
+		Assert.True(game.popups.winMenu.activeSelf);
+		Assert.False(game.popups.nextLevelButton.activeSelf);
+		Assert.Equal("To unlock next car collect more stars...", game.infoText.text);
+	}
+
+	private GameScene win (int levelId) {
+		GameManager.currentLevelId = levelId;
+		GameScene game = new GameScene();
+		Scenes.run(1);
+		game.gameManager.isWin = true;
+		game.gameManager.isGameFinished = true;
+		Scenes.run(100);
+		return game;
 	}
 
 	[Fact]

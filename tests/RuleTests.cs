@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-/// <summary>The rules that the jobs rest on: locks, icon names, the last level and the training level.</summary>
+/// <summary>The rules that the jobs rest on: locks, icon names and the training level.</summary>
 public class RuleTests : TestBase {
 	[Fact]
 	public void lockUsesTheSelectedVehicleWhileStarsFallBackToTheSavedOne () {
@@ -27,19 +27,6 @@ public class RuleTests : TestBase {
 		Scenes.run(1);
 		Assert.Equal("City Race", menu.icons[2].iconTitle.text);
 		Assert.False(menu.icons[2].lockIcon.activeSelf);
-	}
-
-	[Fact]
-	public void afterTheLastLevelTheNextButtonIsHiddenWithAHint () {
-		GameManager.currentLevelId = 6;
-		GameScene game = new GameScene();
-		Scenes.run(1);
-		game.gameManager.isWin = true;
-		game.gameManager.isGameFinished = true;
-		Scenes.run(100);
-		Assert.True(game.popups.winMenu.activeSelf);
-		Assert.False(game.popups.nextLevelButton.activeSelf);
-		Assert.Equal("To unlock next car collect more stars...", game.infoText.text);
 	}
 
 	[Fact]
