@@ -162,13 +162,18 @@ public class GameJobTests : TestBase {
 		GameScene game = new GameScene();
 		game.tap("PauseButton");
 		Scenes.run(1);
+		game.tap("LeftRightMode");
+		Scenes.run(2);
 		game.tap("WheelMode");
+		Scenes.run(2);
 		game.tap("KMHButton");
 		Scenes.run(1);
 		game.tap("GyroMode");
 		Scenes.run(20);
 		Assert.Equal(GameSettings.controlType.Gyro, GameSettings.getControlType());
 		Assert.Equal(GameSettings.speedUnits.KMH, GameSettings.getSpeedUnits());
+		Assert.Equal(1, count("Event: Set LRButtons"));
+		Assert.Equal(1, count("Event: Set SWheel"));
 		Assert.Equal(1, count("Event: Set Gyro"));
 		Assert.Equal(new Vector3(2f, 0f, 1f).ToString(), game.controlMarker.transform.position.ToString());
 		Assert.Equal(new Vector3(1f, 0f, 1f).ToString(), game.unitsMarker.transform.position.ToString());
