@@ -18,7 +18,7 @@ public class GameUIAnchor : MonoBehaviour {
 	private void doRefresh () {
 		// Pins x to half the aspect ratio, e.g. 16:9 gives ±0.889. If both flags are set, left
 		// wins.
-		ratio = (float)Screen.width/(float)Screen.height;
+		ratio = (float)Screen.width/Screen.height;
 		if (right) {
 			transform.position = new Vector3(ratio/2, transform.position.y, transform.position.z);
 		}
