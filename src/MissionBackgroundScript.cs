@@ -17,8 +17,7 @@ public class MissionBackgroundScript : UIElement {
 	
 	
 	public override void Click() {
-		MissionObjectScript menu = GetComponentInParent<MissionObjectScript>();
-		menu.startMission();
+		GetComponentInParent<MissionObjectScript>().startMission();
 	}
 	
 	

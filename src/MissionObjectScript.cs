@@ -73,7 +73,6 @@ public class MissionObjectScript : UIElement {					//Дополнительна�
 	
 	public override void Click() {
 		// GetComponentInParent also searches this object, so it returns this component itself.
-		MissionObjectScript menu = GetComponentInParent<MissionObjectScript>();
-		menu.startMission();
+		GetComponentInParent<MissionObjectScript>().startMission();
 	}
 }
