@@ -152,7 +152,7 @@ public class PopupMenuScript : MonoBehaviour {
 	    			nextLevelButton.SetActive(false);
 	    			GameManager.instance.gameInfo = "To unlock next car collect more stars...";
 	    		} else {
-	    			nextLevelButtonText.text = string.Empty + nextLevelName;
+	    			nextLevelButtonText.text = nextLevelName;
 	    			nextLevelButton.SetActive(true);
 	    		}
 	    	}
